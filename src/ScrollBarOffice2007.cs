@@ -52,13 +52,13 @@ namespace Office2007
                 case ScrollBarArrowButtonState.UpNormal:
                 case ScrollBarArrowButtonState.UpHot:
                 case ScrollBarArrowButtonState.UpPressed:
-                    marlettChar = e.ScrollBar.Orientation == ScrollBarOrientation.Horizontal ? "5" : "3";
+                    marlettChar = e.ScrollBar.Orientation == ScrollBarOrientation.Horizontal ? "3" : "5";
                     break;
                 case ScrollBarArrowButtonState.DownNormal:
                 case ScrollBarArrowButtonState.DownHot:
                 case ScrollBarArrowButtonState.DownPressed:
                 case ScrollBarArrowButtonState.OutSourced:
-                    marlettChar = e.ScrollBar.Orientation == ScrollBarOrientation.Horizontal ? "6" : "4";
+                    marlettChar = e.ScrollBar.Orientation == ScrollBarOrientation.Horizontal ? "4" : "6";
                     break;
             }
 
