@@ -9,14 +9,13 @@ namespace FaibClass.Windows.Forms
     public class ProgressBar : Control
     {
         public ProgressBarRenderer Renderer { get; set; } = new();
-        public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public int Value { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle progress = Rectangle.Inflate(ClientRectangle, -1, -1);
-            progress.Width = progress.Width * (Value - Minimum) / (Maximum - Minimum);
+            progress.Width = progress.Width * Value / Maximum;
             Renderer.OnDrawBorder(new(e.Graphics, ClientRectangle, this));
             Renderer.OnDrawProgres(new(e.Graphics, progress, this));
             Renderer.OnDrawValue(new(e.Graphics, ClientRectangle, this));
@@ -27,7 +26,6 @@ namespace FaibClass.Windows.Forms
     {
         public ScrollBarRenderer Renderer { get; set; } = new();
         public ScrollBarOrientation Orientation { get; set; }
-        public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public int Value { get; set; }
         public int LargeChange { get; set; } = 10;
@@ -39,13 +37,13 @@ namespace FaibClass.Windows.Forms
         {
             bool horizontal = Orientation == ScrollBarOrientation.Horizontal;
             // Square arrow buttons at both ends, the track between them.
-            int button = horizontal ? Height : Width, track = (horizontal ? Width : Height) - 2 * button, span = Maximum - Minimum + 1;
+            int button = horizontal ? Height : Width, track = (horizontal ? Width : Height) - 2 * button, span = Maximum + 1;
             DrawScrollBarEventArgs Part(int start, int length, ScrollBarArrowButtonState state) =>
                 new(e.Graphics, horizontal ? new(start, 0, length, button) : new(0, start, button, length), this, state);
 
             Renderer.OnDrawBackground(new(e.Graphics, ClientRectangle, this, ScrollBarArrowButtonState.None));
             DrawScrollBarEventArgs trackArgs = Part(button, track, ScrollBarArrowButtonState.None);
-            DrawScrollBarEventArgs thumbArgs = Part(button + track * (Value - Minimum) / span, track * LargeChange / span, ScrollBarArrowButtonState.None);
+            DrawScrollBarEventArgs thumbArgs = Part(button + track * Value / span, track * LargeChange / span, ScrollBarArrowButtonState.None);
             if (horizontal) Renderer.OnDrawHorizontalTrack(trackArgs); else Renderer.OnDrawVerticalTrack(trackArgs);
             Renderer.OnDrawArrowButton(Part(0, button, UpButtonState));
             Renderer.OnDrawArrowButton(Part(button + track, button, DownButtonState));
@@ -114,7 +112,6 @@ namespace FaibClass.Windows.Forms
         public TreeListRenderer Renderer { get; set; } = new();
         public List<TreeListColumn> Columns { get; } = [];
         public List<TreeListGroup> Groups { get; } = [];
-        public List<TreeListNode> Nodes { get; } = [];
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -133,7 +130,6 @@ namespace FaibClass.Windows.Forms
                 y += RowHeight;
                 if (group.Expanded) y = PaintNodes(e.Graphics, group.Nodes, 1, y);
             }
-            PaintNodes(e.Graphics, Nodes, 0, y);
             Renderer.OnDrawBorder(new(e.Graphics, ClientRectangle));
         }
 
