@@ -60,7 +60,7 @@ namespace Office2007
         {
             using (LinearGradientBrush brush = new LinearGradientBrush(rect, colors.Colors[4], colors.Colors[5], 90f))
             {
-                g.DrawRectangle(new Pen(brush), rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
+                using (Pen pen = new Pen(brush)) g.DrawRectangle(pen, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
             }
         }
 

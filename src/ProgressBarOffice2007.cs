@@ -31,6 +31,8 @@ namespace Office2007
             Region oldClip = e.Graphics.Clip;
 
             e.Graphics.DrawString(e.ProgressBar.Text, e.ProgressBar.Font, SystemBrushes.WindowText, e.Bounds, format);
+            oldClip.Dispose();
+            format.Dispose();
         }
     }
 }

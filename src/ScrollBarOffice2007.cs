@@ -7,16 +7,16 @@ namespace Office2007
     {
         protected override void OnDrawBackground(DrawScrollBarEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(DrawHelper.r9), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(DrawHelper.r9)) e.Graphics.FillRectangle(brush, e.Bounds);
 
         }
         protected override void OnDrawVerticalTrack(DrawScrollBarEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(DrawHelper.r9), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(DrawHelper.r9)) e.Graphics.FillRectangle(brush, e.Bounds);
         }
         protected override void OnDrawHorizontalTrack(DrawScrollBarEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(DrawHelper.r9), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(DrawHelper.r9)) e.Graphics.FillRectangle(brush, e.Bounds);
         }
         
 
@@ -65,8 +65,8 @@ namespace Office2007
             Rectangle rect = e.Bounds;
             // Moves the glyph down 1 px to adjust its vertical centering.
             rect.Offset(0, 1);
-            TextFormatFlags flags = TextFormatFlags.VerticalCenter;
-            TextRenderer.DrawText(e.Graphics, marlettChar, new Font("Marlett", 9), rect, SystemColors.WindowText, flags);
+            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter;
+            using (Font font = new Font("Marlett", 9)) TextRenderer.DrawText(e.Graphics, marlettChar, font, rect, SystemColors.WindowText, flags);
         }
 
     }

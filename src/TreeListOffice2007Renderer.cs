@@ -78,8 +78,11 @@ namespace Office2007
             // The light line on the left edge and the dark line on the right edge meet between
             // adjacent headers to form a two-tone separator, inset 2 px at the top and 4 px at the
             // bottom.
-            e.Graphics.DrawLine(new Pen(colors.SeparatorLight, 1), e.Bounds.X, e.Bounds.Y + 2, e.Bounds.X, e.Bounds.Bottom - 4);
-            e.Graphics.DrawLine(new Pen(colors.SeparatorDark, 1), e.Bounds.Right - 1, e.Bounds.Y + 2, e.Bounds.Right - 1, e.Bounds.Bottom - 4);
+            using (Pen light = new Pen(colors.SeparatorLight, 1), dark = new Pen(colors.SeparatorDark, 1))
+            {
+                e.Graphics.DrawLine(light, e.Bounds.X, e.Bounds.Y + 2, e.Bounds.X, e.Bounds.Bottom - 4);
+                e.Graphics.DrawLine(dark, e.Bounds.Right - 1, e.Bounds.Y + 2, e.Bounds.Right - 1, e.Bounds.Bottom - 4);
+            }
         }
 
         protected override void OnDrawNodePlusMins(DrawNodeEventArgs e)
