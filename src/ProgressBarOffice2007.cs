@@ -28,10 +28,7 @@ namespace Office2007
             format.Alignment = StringAlignment.Center;
             format.FormatFlags = StringFormatFlags.NoWrap;
 
-            Region oldClip = e.Graphics.Clip;
-
             e.Graphics.DrawString(e.ProgressBar.Text, e.ProgressBar.Font, SystemBrushes.WindowText, e.Bounds, format);
-            oldClip.Dispose();
             format.Dispose();
         }
     }
