@@ -26,7 +26,7 @@ namespace Office2007
         public static GradientItemColors itemDisabledColors = new GradientItemColors(243, 243, 243, 224, 224, 224, 200, 200, 200, 210, 210, 210, 212, 212, 212, 195, 195, 195);
         public static GradientItemColors itemBlueColors = new GradientItemColors(227, 239, 255, 215, 229, 247, 191, 219, 255, 172, 201, 238, 160, 188, 228, 121, 153, 194);
         public static GradientItemColors itemGreenColors = new GradientItemColors(226, 247, 214, 178, 230, 156, 107, 196, 76, 150, 222, 120, 92, 160, 70, 60, 128, 48);
-        public static GradientItemColors itemDrakBlueColors = new GradientItemColors(188, 209, 240, 150, 182, 228, 104, 143, 201, 134, 167, 216, 86, 125, 176, 59, 93, 148);
+        public static GradientItemColors itemDarkBlueColors = new GradientItemColors(188, 209, 240, 150, 182, 228, 104, 143, 201, 134, 167, 216, 86, 125, 176, 59, 93, 148);
 
         /// <summary>
         /// Fills rect in two bands, each a gradient at the angle: at 0f the left and right halves,

@@ -24,22 +24,22 @@ namespace Office2007
         {
             // Pressed uses dark blue and Hover uses the highlight colors; every other state falls
             // back to the disabled colors. The border has no separate hover look.
-            DrawHelper.DrawGradientBack(e.Graphics, e.Bounds, e.BarState == ScrollBarState.Pressed ? DrawHelper.itemDrakBlueColors : e.BarState == ScrollBarState.Hover ? DrawHelper.itemToolItemSelectedColors : DrawHelper.itemDisabledColors);
-            DrawHelper.DrawGradientBorder(e.Graphics, e.Bounds, e.BarState == ScrollBarState.Pressed ? DrawHelper.itemDrakBlueColors : DrawHelper.itemDisabledColors);
+            DrawHelper.DrawGradientBack(e.Graphics, e.Bounds, e.BarState == ScrollBarState.Pressed ? DrawHelper.itemDarkBlueColors : e.BarState == ScrollBarState.Hover ? DrawHelper.itemToolItemSelectedColors : DrawHelper.itemDisabledColors);
+            DrawHelper.DrawGradientBorder(e.Graphics, e.Bounds, e.BarState == ScrollBarState.Pressed ? DrawHelper.itemDarkBlueColors : DrawHelper.itemDisabledColors);
         }
         protected override void OnDrawVerticalThumb(DrawScrollBarEventArgs e)
         {
             // The extra 0f is passed to the helper where the horizontal thumb relies on its
             // default.
-            DrawHelper.DrawGradientBack(e.Graphics, e.Bounds, e.BarState == ScrollBarState.Pressed ? DrawHelper.itemDrakBlueColors : e.BarState == ScrollBarState.Hover ? DrawHelper.itemToolItemSelectedColors : DrawHelper.itemDisabledColors, 0f);
-            DrawHelper.DrawGradientBorder(e.Graphics, e.Bounds, e.BarState == ScrollBarState.Pressed ? DrawHelper.itemDrakBlueColors : DrawHelper.itemDisabledColors);
+            DrawHelper.DrawGradientBack(e.Graphics, e.Bounds, e.BarState == ScrollBarState.Pressed ? DrawHelper.itemDarkBlueColors : e.BarState == ScrollBarState.Hover ? DrawHelper.itemToolItemSelectedColors : DrawHelper.itemDisabledColors, 0f);
+            DrawHelper.DrawGradientBorder(e.Graphics, e.Bounds, e.BarState == ScrollBarState.Pressed ? DrawHelper.itemDarkBlueColors : DrawHelper.itemDisabledColors);
         }
         protected override void OnDrawArrowButton(DrawScrollBarEventArgs e)
         {
             // The angle is 0f for horizontal bars and 90f for vertical ones, so the gradient runs
             // the other way from the bar's length.
-            DrawHelper.DrawGradientBack(e.Graphics, e.Bounds, e.ArrowButtonState == ScrollBarArrowButtonState.DownPressed || e.ArrowButtonState == ScrollBarArrowButtonState.UpPressed ? DrawHelper.itemDrakBlueColors : e.ArrowButtonState == ScrollBarArrowButtonState.DownHot || e.ArrowButtonState == ScrollBarArrowButtonState.UpHot ? DrawHelper.itemToolItemSelectedColors : DrawHelper.itemDisabledColors, e.ScrollBar.Orientation == ScrollBarOrientation.Horizontal ? 0f : 90f);
-            DrawHelper.DrawGradientBorder(e.Graphics, e.Bounds, e.ArrowButtonState == ScrollBarArrowButtonState.DownPressed || e.ArrowButtonState == ScrollBarArrowButtonState.UpPressed ? DrawHelper.itemDrakBlueColors : DrawHelper.itemToolItemSelectedColors);
+            DrawHelper.DrawGradientBack(e.Graphics, e.Bounds, e.ArrowButtonState == ScrollBarArrowButtonState.DownPressed || e.ArrowButtonState == ScrollBarArrowButtonState.UpPressed ? DrawHelper.itemDarkBlueColors : e.ArrowButtonState == ScrollBarArrowButtonState.DownHot || e.ArrowButtonState == ScrollBarArrowButtonState.UpHot ? DrawHelper.itemToolItemSelectedColors : DrawHelper.itemDisabledColors, e.ScrollBar.Orientation == ScrollBarOrientation.Horizontal ? 0f : 90f);
+            DrawHelper.DrawGradientBorder(e.Graphics, e.Bounds, e.ArrowButtonState == ScrollBarArrowButtonState.DownPressed || e.ArrowButtonState == ScrollBarArrowButtonState.UpPressed ? DrawHelper.itemDarkBlueColors : DrawHelper.itemToolItemSelectedColors);
 
             // The arrow is drawn as a glyph in the Marlett symbol font, and the chosen character
             // picks its direction per orientation.
