@@ -19,7 +19,7 @@ namespace Office2007
 
     public static class DrawHelper
     {
-        public static Color r9 = Color.FromArgb(160, 188, 228);
+        public static Color scrollBarBackColor = Color.FromArgb(160, 188, 228);
 
         public static GradientItemColors itemToolItemSelectedColors = new GradientItemColors(255, 252, 229, 255, 235, 166, 255, 213, 103, 255, 228, 145, 160, 188, 228, 121, 153, 194);
         public static GradientItemColors itemContextItemEnabledColors = new GradientItemColors(255, 252, 229, 255, 235, 166, 255, 213, 103, 255, 228, 145, 217, 203, 150, 192, 167, 118);

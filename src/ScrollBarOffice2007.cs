@@ -7,16 +7,16 @@ namespace Office2007
     {
         protected override void OnDrawBackground(DrawScrollBarEventArgs e)
         {
-            using (SolidBrush brush = new SolidBrush(DrawHelper.r9)) e.Graphics.FillRectangle(brush, e.Bounds);
+            using (SolidBrush brush = new SolidBrush(DrawHelper.scrollBarBackColor)) e.Graphics.FillRectangle(brush, e.Bounds);
 
         }
         protected override void OnDrawVerticalTrack(DrawScrollBarEventArgs e)
         {
-            using (SolidBrush brush = new SolidBrush(DrawHelper.r9)) e.Graphics.FillRectangle(brush, e.Bounds);
+            using (SolidBrush brush = new SolidBrush(DrawHelper.scrollBarBackColor)) e.Graphics.FillRectangle(brush, e.Bounds);
         }
         protected override void OnDrawHorizontalTrack(DrawScrollBarEventArgs e)
         {
-            using (SolidBrush brush = new SolidBrush(DrawHelper.r9)) e.Graphics.FillRectangle(brush, e.Bounds);
+            using (SolidBrush brush = new SolidBrush(DrawHelper.scrollBarBackColor)) e.Graphics.FillRectangle(brush, e.Bounds);
         }
         
 
