@@ -37,7 +37,7 @@ namespace Office2007
         protected override void OnDrawArrowButton(DrawScrollBarEventArgs e)
         {
             // The angle is 0f for horizontal bars and 90f for vertical ones, so the gradient runs
-            // the other way from the bar's length.
+            // along the bar's length, unlike the thumb's.
             DrawHelper.DrawGradientBack(e.Graphics, e.Bounds, e.ArrowButtonState == ScrollBarArrowButtonState.DownPressed || e.ArrowButtonState == ScrollBarArrowButtonState.UpPressed ? DrawHelper.itemDarkBlueColors : e.ArrowButtonState == ScrollBarArrowButtonState.DownHot || e.ArrowButtonState == ScrollBarArrowButtonState.UpHot ? DrawHelper.itemToolItemSelectedColors : DrawHelper.itemDisabledColors, e.ScrollBar.Orientation == ScrollBarOrientation.Horizontal ? 0f : 90f);
             DrawHelper.DrawGradientBorder(e.Graphics, e.Bounds, e.ArrowButtonState == ScrollBarArrowButtonState.DownPressed || e.ArrowButtonState == ScrollBarArrowButtonState.UpPressed ? DrawHelper.itemDarkBlueColors : DrawHelper.itemToolItemSelectedColors);
 
